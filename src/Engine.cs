@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using Dundas.Charting.WinControl;
+using System.Windows.Forms;
+using System.Media;
+using Microsoft.Win32;
+using System.Xml.Xsl;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Collections;
+using System.Security.Cryptography;
+
+namespace Garvolin
+{
+    public class Engine: IComparable
+    {
+        String name;
+        long clicks;
+        long impressions;
+        double earnings;
+        double ecpm;
+        double ctr;
+        DateTime date;
+        public class EngineComparer : IComparer
+        {
+            public int Compare(Object xo, Object yo)
+            {
+                Engine xe = (Engine)xo;
+                Engine ye = (Engine)yo;
+                if (xe == null)
+                {
+                    if (ye == null) return 0;
+                    else return -1;
+                }
+                else
+                {
+                    if (ye == null) return 1;
+                    else
+                    {
+                        return xe.Name.CompareTo(ye.Name);
+                    }
+                }
+            }
+        }
+
+        public Engine() { }
+
+        public Engine(String name, long clicks, long impressions, double earnings, double ecpm, double ctr, DateTime date) 
+        {
+            this.name = name;
+            this.clicks = clicks;
+            this.impressions = impressions;
+            this.earnings = earnings;
+            this.ecpm = ecpm;
+            this.ctr = ctr;
+            this.date = date;
+
+        }
+
+        public String Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+         public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+
+         public double Ctr
+        {
+            get { return ctr; }
+            set { ctr = value; }
+        }
+
+
+        
+         public double ECpm
+        {
+            get { return ecpm; }
+            set { ecpm = value; }
+        }
+
+
+        
+         public double Earnings
+        {
+            get { return earnings; }
+            set { earnings = value; }
+        }
+
+        public long Clicks
+        {
+            get { return clicks; }
+            set { clicks = value; }
+        }
+
+        public long Impressions
+        {
+            get { return impressions; }
+            set { impressions = value; }
+        }
+        public int CompareTo(object obj)
+        {
+
+            Engine e = (Engine)obj;
+            return date.CompareTo(e.Date);
+
+        }
+
+        public override Boolean Equals(Object obj)
+        {
+
+            Engine e = (Engine)obj;
+
+            if (e.name == this.Name)
+            {
+                DateTime d = e.Date;
+                if (d.ToString("MM/dd/yyyy") == this.Date.ToString("MM/dd/yyyy"))
+                {
+                    return true;
+                }
+
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,160 @@
+using System;
+using System.Threading;
+using Dundas.Charting.WinControl;
+using System.Windows.Forms;
+using System.Media;
+using Microsoft.Win32;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Security.Cryptography;
+using Garvolin.GarvolinService;
+
+namespace Garvolin
+{
+    class ThreadJob
+    {
+        private String name;
+        private String password;
+        private int id;
+        int time;
+        string chanel;
+        bool createFaild;
+        bool deleteFaild;
+
+        public ThreadJob()
+        {
+            this.createFaild = false;
+            this.deleteFaild = false;
+        }
+
+        public String Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public bool CreateFaild
+        {
+            get { return createFaild; }
+            set { createFaild = value; }
+        }
+
+
+        public bool DeleteFaild
+        {
+            get { return deleteFaild; }
+            set { deleteFaild = value; }
+        }
+
+        public String Password
+        {
+            get { return password; }
+            set { password = value; }
+        }
+
+        public int Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public int Time
+        {
+            get { return time; }
+            set { time = value; }
+        }
+
+        public string Chanel
+        {
+            get { return chanel; }
+            set { chanel = value; }
+        }
+        public void CreateUser()
+        {
+            try
+            {
+                GarvolinService.GarvolinService ws = new GarvolinService.GarvolinService();
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\Garvolin");
+
+                    switch (chanel)
+                    {
+                        case "Google":
+
+                            id = ws.addAccount(Utils.code, name, password, 1);
+                            rk.SetValue("Google_Key", name + "&" + password + "&" + id);
+                            break;
+                        case "FastClick":
+                            id = ws.addAccount(Utils.code, name, password, 2);
+                            rk.SetValue("FastClick_Key", name + "&" + password + "&" + id);
+                            break;
+                        case "Yahoo":
+
+                            id = ws.addAccount(Utils.code, name, password, 4);
+                            rk.SetValue("Yahoo_Key", name + "&" + password + "&" + id);
+                            break;
+                    }
+            }
+            catch 
+            {
+                createFaild = true;
+                MessageBox.Show("The data is not avilable. Please report the problem at garvolin.example", "GarvoLin™", MessageBoxButtons.OK);
+            }
+        }
+
+        public void showLoading()
+        {
+            SplashForm frm = new SplashForm();
+            frm.Show();
+
+            Application.DoEvents();
+            Thread.Sleep(time);
+        }
+
+        public void playSound() 
+        {
+            SoundPlayer player = new SoundPlayer();
+            RegistryKey rkTemp = Registry.CurrentUser.CreateSubKey("Software\\Garvolin");
+            StringTokenizer headerTokenizer = new StringTokenizer(rkTemp.GetValue("Settings4", String.Empty).ToString(), "&");
+            if (headerTokenizer.CountTokens() == 2){
+                headerTokenizer.NextToken();
+                player.SoundLocation = headerTokenizer.NextToken();
+                player.Play();
+            }
+        }
+
+        public void RemoveUser()
+        {
+
+            GarvolinService.GarvolinService ws = new GarvolinService.GarvolinService();
+            try
+            {
+
+                ws.removeAccount(Utils.code, id);
+            }
+            catch (Exception)
+            {
+                System.Windows.Forms.MessageBox.Show("The data is not avilable. Please report the problem at garvolin.example", "GarvoLin™", System.Windows.Forms.MessageBoxButtons.OK);
+
+            }
+
+        }
+
+        public void RemoveAndCreateUser()
+        {
+
+            GarvolinService.GarvolinService ws = new GarvolinService.GarvolinService();
+            try
+            {
+
+                ws.removeAccount(Utils.code, id);
+                CreateUser();
+            }
+            catch (Exception)
+            {
+                deleteFaild = true;
+                System.Windows.Forms.MessageBox.Show("The data is not avilable. Please report the problem at garvolin.example", "GarvoLin™", System.Windows.Forms.MessageBoxButtons.OK);
+
+            }
+
+        }
+    }
+}
