@@ -107,6 +107,7 @@ namespace Garvolin
 
             Application.DoEvents();
             Thread.Sleep(time);
+            frm.Close();
         }
 
         public void playSound() 

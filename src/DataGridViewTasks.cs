@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace Garvolin
+{
+    // the earnings grid.
+    public class DataGridViewTasks : DataGridView
+    {
+    }
+}
