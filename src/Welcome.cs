@@ -125,7 +125,7 @@ namespace Garvolin
 			catch(Exception){
 			}
 
-			tb.SetCloseBitmap(new Bitmap("Images\\close.bmp"),Color.FromArgb(255,0,255), new Point(243,5));
+			tb.SetCloseBitmap(new Bitmap("Images/close.bmp"),Color.FromArgb(255,0,255), new Point(243,5));
 			tb.ContentRectangle = new Rectangle(8,-7, 300,170);
 			tb.TitleRectangle = new Rectangle(8,50, 300,20);
 			tb.ContentClickable= false;
@@ -1773,7 +1773,7 @@ namespace Garvolin
 				tb.SetBackgroundBitmap( new Bitmap(res.GetResponseStream()),
 					Color.FromArgb(255,0,255));
 				res.Close();
-				tb.SetCloseBitmap(new Bitmap("Images\\close.bmp"),Color.FromArgb(255,0,255), new Point(243,5));
+				tb.SetCloseBitmap(new Bitmap("Images/close.bmp"),Color.FromArgb(255,0,255), new Point(243,5));
 				tb.ContentRectangle = new Rectangle(8,-7, 300,170);
 				tb.TitleRectangle = new Rectangle(8,50, 300,20);
 				tb.ContentClickable= false;
@@ -2112,6 +2112,7 @@ namespace Garvolin
 				else
 				{
 					settings = new Settings();
+					settings.passControl = new Settings.PassControl(PassData);
 					settings.TabToDisplay = 2;
 					settings.Show();
 				}
@@ -2119,6 +2120,7 @@ namespace Garvolin
 			else
 			{
 				settings = new Settings();
+				settings.passControl = new Settings.PassControl(PassData);
 				settings.TabToDisplay = 2;
 				settings.Show();
 			}
@@ -2151,6 +2153,7 @@ namespace Garvolin
 				else
 				{
 					settings = new Settings();
+					settings.passControl = new Settings.PassControl(PassData);
 					settings.TabToDisplay = 1;
 					settings.Show();
 				}
@@ -2158,6 +2161,7 @@ namespace Garvolin
 			else
 			{
 				settings = new Settings();
+				settings.passControl = new Settings.PassControl(PassData);
 				settings.TabToDisplay = 1;
 				settings.Show();
 			}
