@@ -1715,6 +1715,8 @@ namespace Garvolin
 			if(FormWindowState.Minimized == this.WindowState)
 			{
 				this.Hide();
+				// Mono shows a hidden form in the state it was hidden in, and a minimized one would hide again.
+				this.WindowState = FormWindowState.Normal;
 				if(showNotifyWindow)
 					this.notifyIcon1.ShowBalloonTip(5,"GarvoLin™","GarvoLin™ will notify you when your revenues changes.",ToolTipIcon.Info);
 				else
@@ -1831,6 +1833,9 @@ namespace Garvolin
 
 		private void exit(object sender, FormClosingEventArgs e)
 		{
+			// Mono raises FormClosing again from Application.Exit itself: exit once.
+			if(e.CloseReason == CloseReason.ApplicationExitCall)
+				return;
 			contextMenuStrip1.Dispose();
 			Application.Exit();
 		}
