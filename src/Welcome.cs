@@ -1837,6 +1837,8 @@ namespace Garvolin
 			if(e.CloseReason == CloseReason.ApplicationExitCall)
 				return;
 			contextMenuStrip1.Dispose();
+			// Mono's NotifyIcon does not join the components container that Dispose empties.
+			notifyIcon1.Dispose();
 			Application.Exit();
 		}
 

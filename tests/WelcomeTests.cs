@@ -157,6 +157,7 @@ namespace Garvolin.Tests
             Pump();
 
             Assert.True(welcome.IsDisposed);
+            Assert.Null(Get<NotifyIcon>(welcome, "notifyIcon1").Icon);
         }
 
         [Fact]
