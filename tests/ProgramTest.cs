@@ -41,9 +41,12 @@ namespace Garvolin.Tests
         {
             if (welcome == null)
                 return;
+            WaitForSplash(false);
             foreach (string window in new[] { "tb", "settings" })
                 if (Get<Form>(welcome, window) != null)
                     Get<Form>(welcome, window).Dispose();
+            // as exit does: Mono's NotifyIcon is not in the components that Dispose empties.
+            Get<NotifyIcon>(welcome, "notifyIcon1").Dispose();
             welcome.Dispose();
         }
 
@@ -77,6 +80,22 @@ namespace Garvolin.Tests
             welcome.Show();
             Pump();
             return welcome;
+        }
+
+        // the splash lives on a thread of its own: the test leaves the X connection to it while it comes and goes.
+        protected static void WaitForSplash(bool shown)
+        {
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().Any(form => form is SplashForm) == shown;
+                }
+                catch (InvalidOperationException)
+                {
+                    return false;
+                }
+            }, 8000));
         }
 
         protected static void Pump()
@@ -149,18 +168,17 @@ namespace Garvolin.Tests
             return captions;
         }
 
-        // a second of silence, 8 kHz, 8 bit, mono.
+        // a WAV file with no samples: Mono plays it without a sound card, where a longer one keeps a thread busy.
         protected static string Wave(string path)
         {
             using (BinaryWriter wave = new BinaryWriter(File.Create(path)))
             {
                 wave.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
-                wave.Write(36 + 8000);
+                wave.Write(36);
                 wave.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
                 wave.Write(16); wave.Write((short)1); wave.Write((short)1); wave.Write(8000); wave.Write(8000); wave.Write((short)1); wave.Write((short)8);
                 wave.Write(System.Text.Encoding.ASCII.GetBytes("data"));
-                wave.Write(8000);
-                wave.Write(Enumerable.Repeat((byte)128, 8000).ToArray());
+                wave.Write(0);
             }
             return Path.GetFullPath(path);
         }

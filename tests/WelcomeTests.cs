@@ -22,6 +22,8 @@ namespace Garvolin.Tests
             Assert.Equal(new[] { "google=20", "yahoo=5" }, Points("chart5", "Clicks"));
             Assert.False(Get<LinkLabel>(welcome, "errorLinkLabel").Visible);
             Assert.True(Get<LinkLabel>(welcome, "FastClickLinkLabel").Visible);
+            WaitForSplash(true);
+            WaitForSplash(false);
         }
 
         [Fact]
@@ -153,6 +155,7 @@ namespace Garvolin.Tests
             GoogleAndYahoo();
             Start();
 
+            WaitForSplash(false);
             Call(welcome, "toolStripMenuItem2_Click", null, EventArgs.Empty);
             Pump();
 
