@@ -35,6 +35,7 @@ namespace Garvolin.Tests
             Assert.StartsWith("Data not available", Get<LinkLabel>(welcome, "errorLinkLabel").Text);
             Assert.False(Get<Chart>(welcome, "chart3").Visible);
         }
+
         [Fact]
         public void NetworkCheckBoxesDropAndBringBackANetwork()
         {
