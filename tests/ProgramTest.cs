@@ -20,7 +20,7 @@ namespace Garvolin.Tests
     // files and the registry emptied first, and a browser (xdg-open on PATH) that writes each url to urls.txt.
     public abstract class ProgramTest : IDisposable
     {
-        protected const int Google = 1, FastClick = 2, Yahoo = 4;
+        protected const int Google = 1, Yahoo = 4;
         protected Welcome welcome;
 
         protected ProgramTest()
