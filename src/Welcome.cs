@@ -1715,8 +1715,6 @@ namespace Garvolin
 			if(FormWindowState.Minimized == this.WindowState)
 			{
 				this.Hide();
-				// Mono shows a hidden form in the state it was hidden in, and a minimized one would hide again.
-				this.WindowState = FormWindowState.Normal;
 				if(showNotifyWindow)
 					this.notifyIcon1.ShowBalloonTip(5,"GarvoLin™","GarvoLin™ will notify you when your revenues changes.",ToolTipIcon.Info);
 				else
@@ -1729,8 +1727,10 @@ namespace Garvolin
 		/// </summary>
 		private void toolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			this.Show();
+			// Show minimizes again a form that the window manager still keeps minimized: it restores the window first.
 			WindowState = FormWindowState.Normal;
+			SpinWait.SpinUntil(() => { Application.DoEvents(); return WindowState != FormWindowState.Minimized; }, 1000);
+			this.Show();
 			this.BringToFront();
 		}
 

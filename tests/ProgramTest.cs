@@ -107,6 +107,16 @@ namespace Garvolin.Tests
             }
         }
 
+        // what the screen shows: Visible and the X map state (xwininfo, Debian's x11-utils), which can differ under Mono.
+        protected static bool OnScreen(Form form)
+        {
+            Pump();
+            Process xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-id " + form.Handle) { UseShellExecute = false, RedirectStandardOutput = true });
+            bool viewable = xwininfo.StandardOutput.ReadToEnd().Contains("Map State: IsViewable");
+            Assert.Equal(form.Visible, viewable);
+            return viewable;
+        }
+
         protected static T Get<T>(object o, string name)
         {
             for (Type type = o.GetType(); type != null; type = type.BaseType)

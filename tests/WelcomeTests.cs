@@ -134,20 +134,21 @@ namespace Garvolin.Tests
             Start();
 
             welcome.WindowState = FormWindowState.Minimized;
-            Pump();
-            Assert.False(welcome.Visible);
+            Assert.False(OnScreen(welcome));
 
             Call(welcome, "mouseOverIcon", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.True(Get<TaskbarNotifier>(welcome, "tb").Visible);
 
+            // a double-click on the icon raises DoubleClick (Restore's handler), then MouseDoubleClick.
+            Call(welcome, "toolStripMenuItem1_Click", null, EventArgs.Empty);
             Call(welcome, "notifyIcon1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-            Assert.True(welcome.Visible);
+            Assert.True(OnScreen(welcome));
             Assert.Equal(FormWindowState.Normal, welcome.WindowState);
 
             welcome.WindowState = FormWindowState.Minimized;
-            Pump();
+            Assert.False(OnScreen(welcome));
             Call(welcome, "toolStripMenuItem1_Click", null, EventArgs.Empty);
-            Assert.True(welcome.Visible);
+            Assert.True(OnScreen(welcome));
         }
 
         [Fact]
