@@ -1028,7 +1028,10 @@ namespace Garvolin
 			}
 
 			if(monthCalendar1.SelectionRange.Start != monthCalendar1.SelectionRange.End)
+			{
 				bindTable(monthCalendar1.SelectionRange.Start, monthCalendar1.SelectionRange.End.AddDays(1));
+				return null;
+			}
 
 			DataTable table = new DataTable();
 			DataColumn column;

@@ -94,6 +94,11 @@ namespace Garvolin.Tests
             Assert.Equal(new[] { "google", Money(13.5), "63", Count(3300) }, Row("google").Take(4).ToArray());
             Assert.Equal(new[] { "Total", Money(17.25), "81", Count(4800) }, Row("Total").Take(4).ToArray());
 
+            // unticking a network keeps the range's sums.
+            Get<CheckBox>(welcome, "yahooCheckBox").Checked = false;
+            Assert.Equal(new[] { "Ad network", "google", "Total" }, Table().Select(row => row[0]).ToArray());
+            Assert.Equal(new[] { "Total", Money(13.5), "63", Count(3300) }, Row("Total").Take(4).ToArray());
+
             Get<MonthCalendar>(welcome, "monthCalendar1").SetDate(DateTime.Today);
             Assert.Single(tabs.TabPages);
         }
