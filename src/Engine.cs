@@ -136,7 +136,7 @@ namespace Garvolin
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (name + date.ToString("MM/dd/yyyy")).GetHashCode();
         }
     }
 }

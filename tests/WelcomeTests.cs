@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Dundas.Charting.WinControl;
@@ -22,6 +23,9 @@ namespace Garvolin.Tests
             Assert.Equal(new[] { "google=20", "yahoo=5" }, Points("chart5", "Clicks"));
             Assert.False(Get<LinkLabel>(welcome, "errorLinkLabel").Visible);
             Assert.True(Get<LinkLabel>(welcome, "FastClickLinkLabel").Visible);
+            // a network's figures of one day are one engine, in a hash set too.
+            Engine today = new Engine("google", 20, 1000, 3.5, 3.5, 2, DateTime.Today);
+            Assert.Contains(new Engine("google", 20, 1000, 3.5, 3.5, 2, DateTime.Today.AddHours(1)), new HashSet<Engine> { today });
             WaitForSplash(true);
             WaitForSplash(false);
         }
