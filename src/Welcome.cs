@@ -2065,7 +2065,7 @@ namespace Garvolin
 			if(values.CountTokens() == 3)
 			{
 				EngineSettings es = new EngineSettings(EngineSettings.Google,values.NextToken(),values.NextToken(),values.NextToken());
-				string url = "http://www.linkhub.example/Redirect/Redirect.aspx?network=" 
+				string url = "https://www.linkhub.example/Redirect/Redirect.aspx?network=" 
 					+ Utils.base64Encode(_GOOGLE) + "&uid=" + Utils.base64Encode(es.Username) +
 					"&pid=" + Utils.base64Encode(es.Password);
 
@@ -2106,7 +2106,7 @@ namespace Garvolin
 			if(values.CountTokens() == 3)
 			{
 				EngineSettings es = new EngineSettings(EngineSettings.Fastclick,values.NextToken(),values.NextToken(),values.NextToken());
-				string url = "http://www.linkhub.example/Redirect/Redirect.aspx?network=" 
+				string url = "https://www.linkhub.example/Redirect/Redirect.aspx?network=" 
 					+ Utils.base64Encode(_FASTCLCIK) + "&uid=" + Utils.base64Encode(es.Username) +
 					"&pid=" + Utils.base64Encode(es.Password);
 
@@ -2147,7 +2147,7 @@ namespace Garvolin
 			if(values.CountTokens() == 3)
 			{
 				EngineSettings es = new EngineSettings(EngineSettings.Yahoo,values.NextToken(),values.NextToken(),values.NextToken());
-				string url = "http://www.linkhub.example/Redirect/Redirect.aspx?network=" 
+				string url = "https://www.linkhub.example/Redirect/Redirect.aspx?network=" 
 					+ Utils.base64Encode(_Yahoo) + "&uid=" + Utils.base64Encode(es.Username) +
 					"&pid=" + Utils.base64Encode(es.Password);
 

@@ -181,7 +181,7 @@ namespace Garvolin.Tests
             Start();
 
             Call(welcome, "googleToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "http://www.linkhub.example/Redirect/Redirect.aspx?network=Z29vZ2xl&uid=YWxpY2U=&pid=c2VjcmV0" }, Urls());
+            Assert.Equal(new[] { "https://www.linkhub.example/Redirect/Redirect.aspx?network=Z29vZ2xl&uid=YWxpY2U=&pid=c2VjcmV0" }, Urls());
 
             Call(welcome, "fastclickToolStripMenuItem_Click", null, EventArgs.Empty);
             Settings settings = Get<Settings>(welcome, "settings");
