@@ -1178,7 +1178,7 @@ namespace Garvolin
 			row["Impressions"] = string.Format("{0:0,0}",totalImp);
 			row["Earnings"] = string.Format("{0:c}",totalEarned);
 			row["CTR"] = Utils.divideForDisplay(totalCtr,numOfEngines,2) + "%";
-			row["ECPM"] = string.Format("{0:c}",(totalECPM/numOfEngines));
+			row["ECPM"] = string.Format("{0:c}",Utils.divideForDisplay(totalECPM,numOfEngines,2));
 			row["Monthly Estimate"] = string.Format("{0:c}",totalMonth);
 
 			table.Rows.Add(row);
@@ -1459,7 +1459,7 @@ namespace Garvolin
 			row["Impressions"] = string.Format("{0:0,0}",totalImp);
 			row["Earnings"] = string.Format("{0:c}",totalEarned);
 			row["CTR"] = Utils.divideForDisplay(totalCtr,numOfEngines,2) + "%";
-			row["ECPM"] = string.Format("{0:c}",(totalECPM/numOfEngines));
+			row["ECPM"] = string.Format("{0:c}",Utils.divideForDisplay(totalECPM,numOfEngines,2));
 			row["Monthly Estimate"] = string.Format("{0:c}",totalMonth);
 			table.Rows.Add(row);
 
