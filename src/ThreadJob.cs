@@ -92,6 +92,7 @@ namespace Garvolin
                             rk.SetValue("Yahoo_Key", name + "&" + password + "&" + id);
                             break;
                     }
+                    rk.Close();
             }
             catch 
             {
@@ -115,6 +116,7 @@ namespace Garvolin
             SoundPlayer player = new SoundPlayer();
             RegistryKey rkTemp = Registry.CurrentUser.CreateSubKey("Software\\Garvolin");
             StringTokenizer headerTokenizer = new StringTokenizer(rkTemp.GetValue("Settings4", String.Empty).ToString(), "&");
+            rkTemp.Close();
             if (headerTokenizer.CountTokens() == 2){
                 headerTokenizer.NextToken();
                 player.SoundLocation = headerTokenizer.NextToken();

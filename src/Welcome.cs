@@ -467,6 +467,7 @@ namespace Garvolin
 						break;
 				}
 			}
+			registryKey.Close();
 
 			
 			// connects to the web service and set the data.
@@ -605,6 +606,7 @@ namespace Garvolin
 			
 			// get the suond choice.
 			values = new StringTokenizer(registryKey.GetValue("Settings3",string.Empty).ToString(),"&");
+			registryKey.Close();
 			if(values.CountTokens() == 2)
 			{
 				string tmp = values.NextToken();
