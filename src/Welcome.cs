@@ -114,15 +114,19 @@ namespace Garvolin
 			tb = new TaskbarNotifier();
 			
 			// get the background bitmap from the server.
+			WebResponse res = null;
 			try
 			{
 				WebRequest req = WebRequest.Create("http://www.adstats.example/images/notif3.bmp");
-				WebResponse res = req.GetResponse();
+				res = req.GetResponse();
 				tb.SetBackgroundBitmap( new Bitmap(res.GetResponseStream()),
 					Color.FromArgb(255,0,255));
-				res.Close();
 			}
 			catch(Exception){
+			}
+			finally{
+				if(res != null)
+					res.Close();
 			}
 
 			tb.SetCloseBitmap(new Bitmap("Images/close.bmp"),Color.FromArgb(255,0,255), new Point(243,5));
