@@ -1788,7 +1788,8 @@ namespace Garvolin
 				tb.ContentRectangle = new Rectangle(8,-7, 300,170);
 				tb.TitleRectangle = new Rectangle(8,50, 300,20);
 				tb.ContentClickable= false;
-				
+				showTooTipForm();
+				return;
 			}
 
 			// the content text
