@@ -19,7 +19,7 @@ namespace Garvolin
 		private const string _FASTCLCIK = "fastclick";
 		private const string _Yahoo = "yahoo";
 		
-		private DataGridViewTasks dataGridViewTasks1;
+		private System.Windows.Forms.DataGridView dataGridView1;
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tabPage1;
 		private System.Windows.Forms.TabPage dateRangeTab;
@@ -553,7 +553,7 @@ namespace Garvolin
 			if(data == null)
 				return;
 
-			dataGridViewTasks1.DataSource = data;
+			dataGridView1.DataSource = data;
 
 			DataGridViewCellStyle selectedStyle = 
 				new DataGridViewCellStyle();
@@ -566,7 +566,7 @@ namespace Garvolin
 			headerStyle.Font = new 
 				Font("Trebuchet MS", 7.75F, FontStyle.Bold);
 
-			foreach (DataGridViewRow row in dataGridViewTasks1.Rows)
+			foreach (DataGridViewRow row in dataGridView1.Rows)
 			{
 				string firstCol = 
 					row.Cells[0].Value.ToString();
@@ -625,7 +625,7 @@ namespace Garvolin
 		private void bindTable(DateTime from, DateTime to)
 		{
 			DataTable data = fillTableData(from, to);
-			dataGridViewTasks1.DataSource = data;
+			dataGridView1.DataSource = data;
 
 			DataGridViewCellStyle selectedStyle = 
 				new DataGridViewCellStyle();
@@ -638,7 +638,7 @@ namespace Garvolin
 			headerStyle.Font = new 
 				Font("Trebuchet MS", 7.75F, FontStyle.Bold);
 
-			foreach (DataGridViewRow row in dataGridViewTasks1.Rows)
+			foreach (DataGridViewRow row in dataGridView1.Rows)
 			{
 				string firstCol = 
 					row.Cells[0].Value.ToString();
@@ -1192,12 +1192,12 @@ namespace Garvolin
 			if(totalImp < 0)
 			{
 				errorLinkLabel.Visible = true;
-				dataGridViewTasks1.Visible = false;
+				dataGridView1.Visible = false;
 			}
 			else
 			{
 				errorLinkLabel.Visible = false;
-				dataGridViewTasks1.Visible = true;
+				dataGridView1.Visible = true;
 			}
 
 
@@ -1473,12 +1473,12 @@ namespace Garvolin
 			if(totalImp == 0)
 			{
 				errorLinkLabel.Visible = true;
-				dataGridViewTasks1.Visible = false;
+				dataGridView1.Visible = false;
 			}
 			else
 			{
 				errorLinkLabel.Visible = false;
-				dataGridViewTasks1.Visible = true;
+				dataGridView1.Visible = true;
 			}
 
 
@@ -2279,7 +2279,7 @@ namespace Garvolin
 			this.label1 = new System.Windows.Forms.Label();
 			this.Helplabel = new System.Windows.Forms.Label();
 			this.Logolabel = new System.Windows.Forms.Label();
-			this.dataGridViewTasks1 = new DataGridViewTasks();
+			this.dataGridView1 = new System.Windows.Forms.DataGridView();
 			this.tabControl1.SuspendLayout();
 			this.tabPage1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.chart5)).BeginInit();
@@ -2289,7 +2289,7 @@ namespace Garvolin
 			this.groupBox1.SuspendLayout();
 			this.groupBox2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.chart3)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.dataGridViewTasks1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// tabControl1
@@ -2959,18 +2959,18 @@ namespace Garvolin
 			this.Logolabel.Text = "The GarvoLin Arena™";
 			this.Logolabel.Click += new System.EventHandler(this.Logolabel_Click);
 			// 
-			// dataGridViewTasks1
+			// dataGridView1
 			// 
 			dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle1.BackColor = System.Drawing.Color.White;
 			dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.ControlText;
 			dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.White;
 			dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.ControlText;
-			this.dataGridViewTasks1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-			this.dataGridViewTasks1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.dataGridViewTasks1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
-			this.dataGridViewTasks1.BackgroundColor = System.Drawing.Color.White;
-			this.dataGridViewTasks1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.dataGridView1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+			this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.dataGridView1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
+			this.dataGridView1.BackgroundColor = System.Drawing.Color.White;
+			this.dataGridView1.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle2.BackColor = System.Drawing.Color.Gainsboro;
 			dataGridViewCellStyle2.Font = new System.Drawing.Font("Trebuchet MS", 7.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -2978,8 +2978,8 @@ namespace Garvolin
 			dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Gainsboro;
 			dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.WindowText;
 			dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-			this.dataGridViewTasks1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
-			this.dataGridViewTasks1.ColumnHeadersVisible = false;
+			this.dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+			this.dataGridView1.ColumnHeadersVisible = false;
 			dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
 			dataGridViewCellStyle3.Font = new System.Drawing.Font("Trebuchet MS", 7.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -2987,10 +2987,10 @@ namespace Garvolin
 			dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.White;
 			dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.ControlText;
 			dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-			this.dataGridViewTasks1.DefaultCellStyle = dataGridViewCellStyle3;
-			this.dataGridViewTasks1.GridColor = System.Drawing.SystemColors.Window;
-			this.dataGridViewTasks1.Location = new System.Drawing.Point(220, 28);
-			this.dataGridViewTasks1.Name = "dataGridViewTasks1";
+			this.dataGridView1.DefaultCellStyle = dataGridViewCellStyle3;
+			this.dataGridView1.GridColor = System.Drawing.SystemColors.Window;
+			this.dataGridView1.Location = new System.Drawing.Point(220, 28);
+			this.dataGridView1.Name = "dataGridView1";
 			dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle4.BackColor = System.Drawing.SystemColors.Control;
 			dataGridViewCellStyle4.Font = new System.Drawing.Font("Trebuchet MS", 7.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -2998,18 +2998,18 @@ namespace Garvolin
 			dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Control;
 			dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.ControlText;
 			dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-			this.dataGridViewTasks1.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
-			this.dataGridViewTasks1.RowHeadersVisible = false;
-			this.dataGridViewTasks1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+			this.dataGridView1.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
+			this.dataGridView1.RowHeadersVisible = false;
+			this.dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
 			dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle5.BackColor = System.Drawing.Color.Gainsboro;
 			dataGridViewCellStyle5.ForeColor = System.Drawing.Color.Black;
 			dataGridViewCellStyle5.SelectionBackColor = System.Drawing.Color.Gainsboro;
 			dataGridViewCellStyle5.SelectionForeColor = System.Drawing.Color.Black;
-			this.dataGridViewTasks1.RowsDefaultCellStyle = dataGridViewCellStyle5;
-			this.dataGridViewTasks1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.dataGridViewTasks1.Size = new System.Drawing.Size(554, 110);
-			this.dataGridViewTasks1.TabIndex = 15;
+			this.dataGridView1.RowsDefaultCellStyle = dataGridViewCellStyle5;
+			this.dataGridView1.ScrollBars = System.Windows.Forms.ScrollBars.None;
+			this.dataGridView1.Size = new System.Drawing.Size(554, 110);
+			this.dataGridView1.TabIndex = 15;
 			// 
 			// Welcome
 			// 
@@ -3024,7 +3024,7 @@ namespace Garvolin
 			this.Controls.Add(this.LastUpdateLabel);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
-			this.Controls.Add(this.dataGridViewTasks1);
+			this.Controls.Add(this.dataGridView1);
 			this.Controls.Add(this.RefrashLinkLabel);
 			this.Controls.Add(this.tabControl1);
 			this.DoubleBuffered = true;
@@ -3049,7 +3049,7 @@ namespace Garvolin
 			this.groupBox1.PerformLayout();
 			this.groupBox2.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.chart3)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.dataGridViewTasks1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -136,7 +136,7 @@ namespace Garvolin.Tests
         // the rows of the earnings table, each cell as it is shown.
         protected string[][] Table()
         {
-            DataTable table = (DataTable)Get<DataGridViewTasks>(welcome, "dataGridViewTasks1").DataSource;
+            DataTable table = (DataTable)Get<DataGridView>(welcome, "dataGridView1").DataSource;
             return table.Rows.Cast<DataRow>().Select(row => row.ItemArray.Select(cell => cell.ToString()).ToArray()).ToArray();
         }
 

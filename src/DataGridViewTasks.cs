@@ -1,9 +1,0 @@
-using System.Windows.Forms;
-
-namespace Garvolin
-{
-    // the earnings grid.
-    public class DataGridViewTasks : DataGridView
-    {
-    }
-}
