@@ -16,7 +16,7 @@ namespace Garvolin
 	public class Welcome : System.Windows.Forms.Form
 	{
 		private const string _GOOGLE = "google";
-		private const string _FASTCLCIK = "fastclick";
+		private const string _FASTCLICK = "fastclick";
 		private const string _Yahoo = "yahoo";
 		
 		private System.Windows.Forms.DataGridView dataGridView1;
@@ -449,7 +449,7 @@ namespace Garvolin
 						engine.GarvolinID = ids[count++].ToString();
 						break;
 							// fastclick
-					case _FASTCLCIK :
+					case _FASTCLICK :
 						values = new StringTokenizer(registryKey.GetValue("FastClick_Key",string.Empty).ToString(),"&");
 						if(values.CountTokens() != 3)
 							continue;
@@ -711,7 +711,7 @@ namespace Garvolin
 							}
 						}
 
-						if(aEngine.Name == _FASTCLCIK	 )
+						if(aEngine.Name == _FASTCLICK	 )
 						{
 							if(aEngine.Date.ToString("MM/dd/yyyy") == dates[i])
 							{
@@ -853,7 +853,7 @@ namespace Garvolin
 							earnings.Add(aEngine.Earnings);
 							impressions.Add(aEngine.Impressions);
 							break;
-						case _FASTCLCIK:
+						case _FASTCLICK:
 							if(!fastClickCheckBox.Checked)
 								continue;
 							labels.Add(aEngine.Name);
@@ -910,7 +910,7 @@ namespace Garvolin
 					this.chart5.Series["Impressions"].Points[0].Color = setYahooColor();
 					this.chart3.Series["Earnings"].Points[0].Color = setYahooColor();
 				}
-                if((string)labels[0] == _FASTCLCIK)
+                if((string)labels[0] == _FASTCLICK)
 				{
 					this.chart5.Series["Clicks"].Points[0].Color = setFastclickColor();
 					this.chart5.Series["Impressions"].Points[0].Color = setFastclickColor();
@@ -944,13 +944,13 @@ namespace Garvolin
 					this.chart5.Series["Impressions"].Points[1].Color = setYahooColor();
 					this.chart3.Series["Earnings"].Points[1].Color = setYahooColor();
 				}
-                if((string)labels[0] == _FASTCLCIK)
+                if((string)labels[0] == _FASTCLICK)
 				{
 					this.chart5.Series["Clicks"].Points[0].Color = setFastclickColor();
 					this.chart5.Series["Impressions"].Points[0].Color = setFastclickColor();
 					this.chart3.Series["Earnings"].Points[0].Color = setFastclickColor();
 				}
-				if((string)labels[1] == _FASTCLCIK)
+				if((string)labels[1] == _FASTCLICK)
 				{
 					this.chart5.Series["Clicks"].Points[1].Color = setFastclickColor();
 					this.chart5.Series["Impressions"].Points[1].Color = setFastclickColor();
@@ -997,19 +997,19 @@ namespace Garvolin
 					this.chart5.Series["Impressions"].Points[2].Color = setYahooColor();
 					this.chart3.Series["Earnings"].Points[2].Color = setYahooColor();
 				}
-                if((string)labels[0] == _FASTCLCIK)
+                if((string)labels[0] == _FASTCLICK)
 				{
 					this.chart5.Series["Clicks"].Points[0].Color = setFastclickColor();
 					this.chart5.Series["Impressions"].Points[0].Color = setFastclickColor();
 					this.chart3.Series["Earnings"].Points[0].Color = setFastclickColor();
 				}
-				if((string)labels[1] == _FASTCLCIK)
+				if((string)labels[1] == _FASTCLICK)
 				{
 					this.chart5.Series["Clicks"].Points[1].Color = setFastclickColor();
 					this.chart5.Series["Impressions"].Points[1].Color = setFastclickColor();
 					this.chart3.Series["Earnings"].Points[1].Color = setFastclickColor();
 				}
-				if((string)labels[2] == _FASTCLCIK)
+				if((string)labels[2] == _FASTCLICK)
 				{
 					this.chart5.Series["Clicks"].Points[2].Color = setFastclickColor();
 					this.chart5.Series["Impressions"].Points[2].Color = setFastclickColor();
@@ -1128,7 +1128,7 @@ namespace Garvolin
 							if(!yahooCheckBox.Checked)
 								doNecessary = true;
 							break;
-						case _FASTCLCIK:
+						case _FASTCLICK:
 							if(!fastClickCheckBox.Checked)
 								doNecessary = true;
 							break;
@@ -1307,7 +1307,7 @@ namespace Garvolin
 						}
 					}
 
-					if(aEngine.Name == _FASTCLCIK	 )
+					if(aEngine.Name == _FASTCLICK	 )
 					{
 						if(aEngine.Date.ToString("MM/dd/yyyy") == dates[i])
 						{
@@ -1340,7 +1340,7 @@ namespace Garvolin
 			
 			
 				row = table.NewRow();
-				row["Ad network"] = _FASTCLCIK;
+				row["Ad network"] = _FASTCLICK;
 				row["Clicks"] = string.Format("{0:0,0}",tmpClicks);
 				totalClicks += tmpClicks;
 				tmpClicks = 0;
@@ -1361,7 +1361,7 @@ namespace Garvolin
 				totalECPM +=  tmpECPM;
 				tmpECPM = 0;
 				
-				double currentRev = getCurrentRevForEngine(_FASTCLCIK);
+				double currentRev = getCurrentRevForEngine(_FASTCLICK);
 				monthlyEst =( currentRev/DateTime.Today.Day)* DateTime.DaysInMonth(DateTime.Today.Year,DateTime.Today.Month);
 				row["Monthly Estimate"] = string.Format("{0:c}", monthlyEst);				
 				totalMonth += monthlyEst; 
@@ -1658,11 +1658,11 @@ namespace Garvolin
 
 			if(fastClickCheckBox.Checked)
 			{
-				if(!this.DoNotAdd(enginesDataToDisplay,_FASTCLCIK,DateTime.Today.ToString("MM/dd/yyyy")))
+				if(!this.DoNotAdd(enginesDataToDisplay,_FASTCLICK,DateTime.Today.ToString("MM/dd/yyyy")))
 				{
 					foreach(Engine a in enginesData)
 					{
-						if(a.Name ==_FASTCLCIK)
+						if(a.Name ==_FASTCLICK)
 						{
 							if(a.Date.ToString("MM/dd/yyyy") == DateTime.Today.ToString("MM/dd/yyyy"))
 							{
@@ -1679,7 +1679,7 @@ namespace Garvolin
 				int index = 0;
 				foreach(Engine a in enginesDataToDisplay)
 				{
-					if(a.Name == _FASTCLCIK)
+					if(a.Name == _FASTCLICK)
 					{
 						if(a.Date.ToString("MM/dd/yyyy") == DateTime.Today.ToString("MM/dd/yyyy"))
 						{
@@ -2114,7 +2114,7 @@ namespace Garvolin
 			{
 				EngineSettings es = new EngineSettings(EngineSettings.Fastclick,values.NextToken(),values.NextToken(),values.NextToken());
 				string url = "https://www.linkhub.example/Redirect/Redirect.aspx?network=" 
-					+ Utils.base64Encode(_FASTCLCIK) + "&uid=" + Utils.base64Encode(es.Username) +
+					+ Utils.base64Encode(_FASTCLICK) + "&uid=" + Utils.base64Encode(es.Username) +
 					"&pid=" + Utils.base64Encode(es.Password);
 
 				Utils.OpenUrl(url);
