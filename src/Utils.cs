@@ -17,7 +17,7 @@ namespace Garvolin
             return Math.Round(dividend / divisor, digits);
         }
 
-        public static double persentageForDisplay(double part, double whole, int digits)
+        public static double percentageForDisplay(double part, double whole, int digits)
         {
             return divideForDisplay(part * 100, whole, digits);
         }

@@ -44,7 +44,7 @@ namespace Garvolin
 		private System.Windows.Forms.LinkLabel GoogleLinkLabel;
 		private System.Windows.Forms.LinkLabel FastClickLinkLabel;
 		private System.Windows.Forms.LinkLabel YahooLinkLabel;
-		private System.Windows.Forms.LinkLabel RefrashLinkLabel;
+		private System.Windows.Forms.LinkLabel RefreshLinkLabel;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
 		private System.Windows.Forms.Label LastUpdateLabel;
 		private System.Windows.Forms.LinkLabel errorLinkLabel;
@@ -491,7 +491,7 @@ namespace Garvolin
 							if(data[j].imp != 0)
 							{
 								earning = Utils.divideForDisplay( ( ( data[j].rev * 1000) ),data[j].imp,2) ;
-								ctr = Utils.persentageForDisplay(data[j].clicks, data[j].imp,2) ;
+								ctr = Utils.percentageForDisplay(data[j].clicks, data[j].imp,2) ;
 								
 								//calculate totalImp.
 								totalImp += data[j].imp;
@@ -526,7 +526,7 @@ namespace Garvolin
 
 				if(!firstLoad && showNotifyWindow && lastImpData < totalImp)
 				{
-					showTooTipForm();
+					showToolTipForm();
 					lastImpData = totalImp;
 				}
 
@@ -1761,13 +1761,13 @@ namespace Garvolin
 		private void mouseOverIcon(object sender, MouseEventArgs e)
 		{
 			if(contextMenuStrip1.Visible == false)
-				showTooTipForm();
+				showToolTipForm();
 		}
 
 		/// <summary>
 		/// Show taskbar popup window
 		/// </summary>
-		private void showTooTipForm()
+		private void showToolTipForm()
 		{
 			if(!tb.IsDisposed)
 			{
@@ -1788,7 +1788,7 @@ namespace Garvolin
 				tb.ContentRectangle = new Rectangle(8,-7, 300,170);
 				tb.TitleRectangle = new Rectangle(8,50, 300,20);
 				tb.ContentClickable= false;
-				showTooTipForm();
+				showToolTipForm();
 				return;
 			}
 
@@ -2045,7 +2045,7 @@ namespace Garvolin
 			}
 		}
 
-		private void RefrashLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void RefreshLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Welcome_Load(sender, null);
 		}
@@ -2274,7 +2274,7 @@ namespace Garvolin
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.monthCalendar1 = new System.Windows.Forms.MonthCalendar();
 			this.chart3 = new Dundas.Charting.WinControl.Chart();
-			this.RefrashLinkLabel = new System.Windows.Forms.LinkLabel();
+			this.RefreshLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.LastUpdateLabel = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.Helplabel = new System.Windows.Forms.Label();
@@ -2900,18 +2900,18 @@ namespace Garvolin
 			this.chart3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chart3_MouseDown);
 			this.chart3.MouseMove += new System.Windows.Forms.MouseEventHandler(this.chart3_MouseMove);
 			// 
-			// RefrashLinkLabel
+			// RefreshLinkLabel
 			// 
-			this.RefrashLinkLabel.AutoSize = true;
-			this.RefrashLinkLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.RefrashLinkLabel.LinkColor = System.Drawing.Color.Black;
-			this.RefrashLinkLabel.Location = new System.Drawing.Point(517, 140);
-			this.RefrashLinkLabel.Name = "RefrashLinkLabel";
-			this.RefrashLinkLabel.Size = new System.Drawing.Size(83, 16);
-			this.RefrashLinkLabel.TabIndex = 27;
-			this.RefrashLinkLabel.TabStop = true;
-			this.RefrashLinkLabel.Text = "Update now!";
-			this.RefrashLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.RefrashLinkLabel_LinkClicked);
+			this.RefreshLinkLabel.AutoSize = true;
+			this.RefreshLinkLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.RefreshLinkLabel.LinkColor = System.Drawing.Color.Black;
+			this.RefreshLinkLabel.Location = new System.Drawing.Point(517, 140);
+			this.RefreshLinkLabel.Name = "RefreshLinkLabel";
+			this.RefreshLinkLabel.Size = new System.Drawing.Size(83, 16);
+			this.RefreshLinkLabel.TabIndex = 27;
+			this.RefreshLinkLabel.TabStop = true;
+			this.RefreshLinkLabel.Text = "Update now!";
+			this.RefreshLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.RefreshLinkLabel_LinkClicked);
 			// 
 			// LastUpdateLabel
 			// 
@@ -3025,7 +3025,7 @@ namespace Garvolin
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.dataGridView1);
-			this.Controls.Add(this.RefrashLinkLabel);
+			this.Controls.Add(this.RefreshLinkLabel);
 			this.Controls.Add(this.tabControl1);
 			this.DoubleBuffered = true;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

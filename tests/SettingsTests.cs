@@ -77,7 +77,7 @@ namespace Garvolin.Tests
 
             Assert.Equal(60 * 60 * 1000, Get<Timer>(welcome, "Clock").Interval);
             Stat(Google, "alice", 0, 5000, 20, 3.5);
-            Call(welcome, "RefrashLinkLabel_LinkClicked", null, null);
+            Call(welcome, "RefreshLinkLabel_LinkClicked", null, null);
             Assert.False(Get<TaskbarNotifier>(welcome, "tb").Visible);
 
             Settings reopened = new Settings();

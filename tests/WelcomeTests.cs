@@ -119,7 +119,7 @@ namespace Garvolin.Tests
             updated.Text = "";
             Stat(Google, "alice", 0, 1000, 20, 3.5);
 
-            Call(welcome, "RefrashLinkLabel_LinkClicked", null, null);
+            Call(welcome, "RefreshLinkLabel_LinkClicked", null, null);
 
             Assert.StartsWith("Recently updated at", updated.Text);
             TaskbarNotifier popup = Get<TaskbarNotifier>(welcome, "tb");
