@@ -89,16 +89,16 @@ namespace Garvolin
 		/// <summary>
 		/// the saved key of an ad network: user & password & garvolin id, null where none is saved.
 		/// </summary>
-		private StringTokenizer savedAccount(string chanel)
+		private StringTokenizer savedAccount(string channel)
 		{
 			RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("Software\\Garvolin");
-			StringTokenizer values = new StringTokenizer(registryKey.GetValue(chanel + "_Key", string.Empty).ToString(), "&");
+			StringTokenizer values = new StringTokenizer(registryKey.GetValue(channel + "_Key", string.Empty).ToString(), "&");
 			return values.CountTokens() == 3 ? values : null;
 		}
 
-		private void loadAccount(string chanel, TextBox userTextBox, TextBox passwordTextBox)
+		private void loadAccount(string channel, TextBox userTextBox, TextBox passwordTextBox)
 		{
-			StringTokenizer values = savedAccount(chanel);
+			StringTokenizer values = savedAccount(channel);
 			if(values == null)
 				return;
 			userTextBox.Text = values.NextToken();
@@ -109,14 +109,14 @@ namespace Garvolin
 		/// registers the account with the service, replacing the one saved before,
 		/// and makes the main window reload the accounts.
 		/// </summary>
-		private void saveAccount(string chanel, TextBox userTextBox, TextBox passwordTextBox)
+		private void saveAccount(string channel, TextBox userTextBox, TextBox passwordTextBox)
 		{
 			ThreadJob job = new ThreadJob();
-			job.Chanel = chanel;
+			job.Channel = channel;
 			job.Name = userTextBox.Text;
 			job.Password = passwordTextBox.Text;
 
-			StringTokenizer values = savedAccount(chanel);
+			StringTokenizer values = savedAccount(channel);
 			if(values == null)
 				job.CreateUser();
 			else
@@ -127,13 +127,13 @@ namespace Garvolin
 				job.RemoveAndCreateUser();
 			}
 
-			if(!job.CreateFaild && !job.DeleteFaild)
-				passControl(new ArrayList(new EngineSettings[] { new EngineSettings(chanel.ToLower(), job.Name, job.Password, job.Id.ToString()) }));
+			if(!job.CreateFailed && !job.DeleteFailed)
+				passControl(new ArrayList(new EngineSettings[] { new EngineSettings(channel.ToLower(), job.Name, job.Password, job.Id.ToString()) }));
 		}
 
-		private void removeAccount(string chanel, TextBox userTextBox, TextBox passwordTextBox)
+		private void removeAccount(string channel, TextBox userTextBox, TextBox passwordTextBox)
 		{
-			StringTokenizer values = savedAccount(chanel);
+			StringTokenizer values = savedAccount(channel);
 			if(values == null)
 				return;
 
@@ -143,7 +143,7 @@ namespace Garvolin
 			job.Id = int.Parse(values.NextToken());
 			job.RemoveUser();
 
-			Registry.CurrentUser.CreateSubKey("Software\\Garvolin").DeleteValue(chanel + "_Key");
+			Registry.CurrentUser.CreateSubKey("Software\\Garvolin").DeleteValue(channel + "_Key");
 			userTextBox.Text = string.Empty;
 			passwordTextBox.Text = string.Empty;
 			passControl(new ArrayList());

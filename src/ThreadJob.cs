@@ -16,14 +16,14 @@ namespace Garvolin
         private String password;
         private int id;
         int time;
-        string chanel;
-        bool createFaild;
-        bool deleteFaild;
+        string channel;
+        bool createFailed;
+        bool deleteFailed;
 
         public ThreadJob()
         {
-            this.createFaild = false;
-            this.deleteFaild = false;
+            this.createFailed = false;
+            this.deleteFailed = false;
         }
 
         public String Name
@@ -32,17 +32,17 @@ namespace Garvolin
             set { name = value; }
         }
 
-        public bool CreateFaild
+        public bool CreateFailed
         {
-            get { return createFaild; }
-            set { createFaild = value; }
+            get { return createFailed; }
+            set { createFailed = value; }
         }
 
 
-        public bool DeleteFaild
+        public bool DeleteFailed
         {
-            get { return deleteFaild; }
-            set { deleteFaild = value; }
+            get { return deleteFailed; }
+            set { deleteFailed = value; }
         }
 
         public String Password
@@ -63,10 +63,10 @@ namespace Garvolin
             set { time = value; }
         }
 
-        public string Chanel
+        public string Channel
         {
-            get { return chanel; }
-            set { chanel = value; }
+            get { return channel; }
+            set { channel = value; }
         }
         public void CreateUser()
         {
@@ -75,7 +75,7 @@ namespace Garvolin
                 GarvolinService.GarvolinService ws = new GarvolinService.GarvolinService();
                 RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\Garvolin");
 
-                    switch (chanel)
+                    switch (channel)
                     {
                         case "Google":
 
@@ -96,7 +96,7 @@ namespace Garvolin
             }
             catch 
             {
-                createFaild = true;
+                createFailed = true;
                 MessageBox.Show("The data is not avilable. Please report the problem at garvolin.example", "GarvoLin™", MessageBoxButtons.OK);
             }
         }
@@ -153,7 +153,7 @@ namespace Garvolin
             }
             catch (Exception)
             {
-                deleteFaild = true;
+                deleteFailed = true;
                 System.Windows.Forms.MessageBox.Show("The data is not avilable. Please report the problem at garvolin.example", "GarvoLin™", System.Windows.Forms.MessageBoxButtons.OK);
 
             }
