@@ -115,11 +115,11 @@ namespace Garvolin
         {
             SoundPlayer player = new SoundPlayer();
             RegistryKey rkTemp = Registry.CurrentUser.CreateSubKey("Software\\Garvolin");
-            StringTokenizer headerTokenizer = new StringTokenizer(rkTemp.GetValue("Settings4", String.Empty).ToString(), "&");
+            StringTokenizer values = new StringTokenizer(rkTemp.GetValue("Settings4", String.Empty).ToString(), "&");
             rkTemp.Close();
-            if (headerTokenizer.CountTokens() == 2){
-                headerTokenizer.NextToken();
-                player.SoundLocation = headerTokenizer.NextToken();
+            if (values.CountTokens() == 2){
+                values.NextToken();
+                player.SoundLocation = values.NextToken();
                 player.Play();
             }
         }

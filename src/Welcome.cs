@@ -426,8 +426,8 @@ namespace Garvolin
 			// arraylist counter.
 			int count = 0;
 			
-			// holds earnings and ctr for statistics.
-			double earning = 0.0;
+			// holds ecpm and ctr for statistics.
+			double ecpm = 0.0;
 			double ctr =0.0;
 			
 			RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("Software\\Garvolin");
@@ -477,8 +477,8 @@ namespace Garvolin
 			// connects to the web service and set the data.
 			try
 			{
-				Garvolin.GarvolinService.GarvolinService serviceService = new Garvolin.GarvolinService.GarvolinService();
-				Stat[] data = serviceService.getStats(Utils.code,ids,DateTime.Today.AddDays(-30),
+				Garvolin.GarvolinService.GarvolinService service = new Garvolin.GarvolinService.GarvolinService();
+				Stat[] data = service.getStats(Utils.code,ids,DateTime.Today.AddDays(-30),
 					DateTime.Today.AddDays(1));
 
 				// fill the arraylist with data.
@@ -490,7 +490,7 @@ namespace Garvolin
 						{
 							if(data[j].imp != 0)
 							{
-								earning = Utils.divideForDisplay( ( ( data[j].rev * 1000) ),data[j].imp,2) ;
+								ecpm = Utils.divideForDisplay( ( ( data[j].rev * 1000) ),data[j].imp,2) ;
 								ctr = Utils.percentageForDisplay(data[j].clicks, data[j].imp,2) ;
 								
 								//calculate totalImp.
@@ -498,14 +498,14 @@ namespace Garvolin
 							}
 							else
 							{
-								earning = 0;
+								ecpm = 0;
 								ctr =0;
 							}
 
 							
 							// get the right engine.
 							EngineSettings engine = aEngine;
-							Engine newObj = new Engine(engine.Name,data[j].clicks,data[j].imp,data[j].rev,earning,ctr,data[j].timestamp);
+							Engine newObj = new Engine(engine.Name,data[j].clicks,data[j].imp,data[j].rev,ecpm,ctr,data[j].timestamp);
 							if(!enginesData.Contains(newObj))
 								enginesData.Add(newObj);
 						}
@@ -532,9 +532,9 @@ namespace Garvolin
 
 				if(!firstLoad && CheckplaySoundnotify())
 				{
-					ThreadJob tjob5 = new ThreadJob();		
-					Thread threadjob5 = new Thread(new ThreadStart(tjob5.playSound));			
-					threadjob5.Start();
+					ThreadJob soundJob = new ThreadJob();		
+					Thread playSoundThread = new Thread(new ThreadStart(soundJob.playSound));			
+					playSoundThread.Start();
 				}
 
 				firstLoad = false;
@@ -1111,7 +1111,7 @@ namespace Garvolin
 
 			int numOfEngines = 0; //works to devide ctr & ECPM
 			
-			bool doNecessary = false;
+			bool networkUnchecked = false;
 			enginesDataToDisplay.Sort(new Engine.EngineComparer());
 			foreach(Engine aEngine in enginesDataToDisplay)
 			{
@@ -1122,20 +1122,20 @@ namespace Garvolin
 						//if google is not selected.
 						case _GOOGLE:
 							if(!googleCheckBox.Checked)
-								doNecessary = true;
+								networkUnchecked = true;
 							break;
 						case _Yahoo:
 							if(!yahooCheckBox.Checked)
-								doNecessary = true;
+								networkUnchecked = true;
 							break;
 						case _FASTCLICK:
 							if(!fastClickCheckBox.Checked)
-								doNecessary = true;
+								networkUnchecked = true;
 							break;
 					}
 
 				
-					if(!doNecessary)
+					if(!networkUnchecked)
 					{
 						// new row for engine data.
 						row = table.NewRow();
@@ -1173,7 +1173,7 @@ namespace Garvolin
 						numOfEngines++;
 					}
 
-					doNecessary = false;
+					networkUnchecked = false;
 				}
 			}
 			
@@ -1758,7 +1758,7 @@ namespace Garvolin
 		}
 
 
-		private void mouseOverIcon(object sender, MouseEventArgs e)
+		private void notifyIcon1_MouseClick(object sender, MouseEventArgs e)
 		{
 			if(contextMenuStrip1.Visible == false)
 				showToolTipForm();
@@ -2621,7 +2621,7 @@ namespace Garvolin
 			this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
 			this.notifyIcon1.Text = "GarvoLin™";
 			this.notifyIcon1.Visible = true;
-			this.notifyIcon1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.mouseOverIcon);
+			this.notifyIcon1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseClick);
 			this.notifyIcon1.DoubleClick += new System.EventHandler(this.toolStripMenuItem1_Click);
 			this.notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
 			// 

@@ -145,7 +145,7 @@ namespace Garvolin.Tests
             welcome.WindowState = FormWindowState.Minimized;
             Assert.False(OnScreen(welcome));
 
-            Call(welcome, "mouseOverIcon", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(welcome, "notifyIcon1_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.True(Get<TaskbarNotifier>(welcome, "tb").Visible);
 
             // a double-click on the icon raises DoubleClick (Restore's handler), then MouseDoubleClick.
