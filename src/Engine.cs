@@ -116,8 +116,7 @@ namespace Garvolin
 
             if (e.name == this.Name)
             {
-                DateTime d = e.Date;
-                if (d.ToString("MM/dd/yyyy") == this.Date.ToString("MM/dd/yyyy"))
+                if (e.Date.ToString("MM/dd/yyyy") == this.Date.ToString("MM/dd/yyyy"))
                 {
                     return true;
                 }

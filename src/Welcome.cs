@@ -209,9 +209,8 @@ namespace Garvolin
 			values = new StringTokenizer(registryKey.GetValue("Settings2",string.Empty).ToString(),"&");
 			if(values.CountTokens() == 2)
 			{
-				string tmp = values.NextToken();
-				bool notif = bool.Parse(values.NextToken().ToLower());
-				showNotifyWindow = notif;
+				values.NextToken();
+				showNotifyWindow = bool.Parse(values.NextToken().ToLower());
 			}
 
 			if(availableEngine.Count != 0)
@@ -389,8 +388,7 @@ namespace Garvolin
 			// popup window.
 			if(sender is bool)
 			{
-				bool valueToNotify = (bool) sender;
-				this.showNotifyWindow = valueToNotify;
+				this.showNotifyWindow = (bool) sender;
 				return;
 			}
 		}
@@ -490,7 +488,7 @@ namespace Garvolin
 						{
 							if(data[j].imp != 0)
 							{
-								ecpm = Utils.divideForDisplay( ( ( data[j].rev * 1000) ),data[j].imp,2) ;
+								ecpm = Utils.divideForDisplay(data[j].rev * 1000,data[j].imp,2) ;
 								ctr = Utils.percentageForDisplay(data[j].clicks, data[j].imp,2) ;
 								
 								//calculate totalImp.
@@ -503,9 +501,7 @@ namespace Garvolin
 							}
 
 							
-							// get the right engine.
-							EngineSettings engine = aEngine;
-							Engine newObj = new Engine(engine.Name,data[j].clicks,data[j].imp,data[j].rev,ecpm,ctr,data[j].timestamp);
+							Engine newObj = new Engine(aEngine.Name,data[j].clicks,data[j].imp,data[j].rev,ecpm,ctr,data[j].timestamp);
 							if(!enginesData.Contains(newObj))
 								enginesData.Add(newObj);
 						}
@@ -613,7 +609,7 @@ namespace Garvolin
 			registryKey.Close();
 			if(values.CountTokens() == 2)
 			{
-				string tmp = values.NextToken();
+				values.NextToken();
 				bool isPlaySoundNotif;
 				bool.TryParse(values.NextToken().ToLower(), out isPlaySoundNotif);
 				return isPlaySoundNotif;
@@ -784,11 +780,11 @@ namespace Garvolin
 					this.chart6.Series[5].ToolTip = "#VAL FastClick Imp";
 					this.chart6.Series["FastClick Clicks"].Points.DataBindXY(dates, fastclick_clicks);
 					this.chart6.Series[4].ToolTip = "#VAL FastClick Clicks";
-					for (int i = 0; i < yahoo_imp.Length; i++)
+					for (int i = 0; i < fastclick_imp.Length; i++)
 					{
 						
-						this.chart6.Series["FastClick Clicks"].Points[i].Color = setFastclickColor();;
-						this.chart6.Series["FastClick Impressions"].Points[i].Color = setFastclickColor();;
+						this.chart6.Series["FastClick Clicks"].Points[i].Color = setFastclickColor();
+						this.chart6.Series["FastClick Impressions"].Points[i].Color = setFastclickColor();
 					}
 				}
 				else
@@ -1774,7 +1770,7 @@ namespace Garvolin
 				tb.CloseClickable = true;
 				tb.KeepVisibleOnMousOver = true;
 				tb.ReShowOnMouseOver = true;
-				tb.Show("", "content", int.Parse("500"), int.Parse("5000"), int.Parse("500"));
+				tb.Show("", "content", 500, 5000, 500);
 			}
 			else
 			{
@@ -1900,7 +1896,7 @@ namespace Garvolin
 			try
 			{
 				bool exploded = chart3.Series[0].Points[
-					result.PointIndex].CustomAttributes == "Exploded=true" ? true : false;
+					result.PointIndex].CustomAttributes == "Exploded=true";
 
 				// clear all exploded data point.
 				foreach(DataPoint point in this.chart3.Series[0].Points)
