@@ -1,13 +1,5 @@
 using System;
-using System.Collections.Generic;
-using Dundas.Charting.WinControl;
-using System.Windows.Forms;
-using System.Media;
-using Microsoft.Win32;
-using System.Xml.Xsl;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections;
-using System.Security.Cryptography;
 
 namespace Garvolin
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Threading;
-using Dundas.Charting.WinControl;
 using System.Windows.Forms;
 using System.Media;
 using Microsoft.Win32;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Security.Cryptography;
-using Garvolin.GarvolinService;
 
 namespace Garvolin
 {

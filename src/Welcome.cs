@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Net;
-using System.IO;
 using System.Threading;
 using System.Collections;
 using System.Collections.Generic;
