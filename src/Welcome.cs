@@ -31,8 +31,8 @@ namespace Garvolin
 		private System.Windows.Forms.CheckBox googleCheckBox;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+		private System.Windows.Forms.ToolStripMenuItem restoreToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.MonthCalendar monthCalendar1;
@@ -47,12 +47,12 @@ namespace Garvolin
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
 		private System.Windows.Forms.Label LastUpdateLabel;
 		private System.Windows.Forms.LinkLabel errorLinkLabel;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem21;
+		private System.Windows.Forms.ToolStripMenuItem loginToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
 		private System.Windows.Forms.ToolStripMenuItem googleToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem fastclickToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem yahooToolStripMenuItem;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label Settingslabel;
 		private System.Windows.Forms.Label Helplabel;
 		private System.Windows.Forms.LinkLabel MoreNetworksLinkLabel;
 		private System.Windows.Forms.Label Logolabel;
@@ -1729,7 +1729,7 @@ namespace Garvolin
 		/// <summary>
 		/// Will be activated when clicked on "Restore"
 		/// </summary>
-		private void toolStripMenuItem1_Click(object sender, EventArgs e)
+		private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Show minimizes again a form that the window manager still keeps minimized: it restores the window first.
 			WindowState = FormWindowState.Normal;
@@ -1745,7 +1745,7 @@ namespace Garvolin
 			Activate();
 		}
 
-		private void toolStripMenuItem2_Click(object sender, EventArgs e)
+		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Close();
 			contextMenuStrip1.Dispose();
@@ -2249,15 +2249,15 @@ namespace Garvolin
 			this.chart6 = new Dundas.Charting.WinControl.Chart();
 			this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.restoreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
+			this.loginToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.googleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fastclickToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.yahooToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
 			this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.yahooCheckBox = new System.Windows.Forms.CheckBox();
 			this.fastClickCheckBox = new System.Windows.Forms.CheckBox();
 			this.googleCheckBox = new System.Windows.Forms.CheckBox();
@@ -2271,7 +2271,7 @@ namespace Garvolin
 			this.chart3 = new Dundas.Charting.WinControl.Chart();
 			this.RefreshLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.LastUpdateLabel = new System.Windows.Forms.Label();
-			this.label1 = new System.Windows.Forms.Label();
+			this.Settingslabel = new System.Windows.Forms.Label();
 			this.Helplabel = new System.Windows.Forms.Label();
 			this.Logolabel = new System.Windows.Forms.Label();
 			this.dataGridView1 = new System.Windows.Forms.DataGridView();
@@ -2617,32 +2617,32 @@ namespace Garvolin
 			this.notifyIcon1.Text = "GarvoLin™";
 			this.notifyIcon1.Visible = true;
 			this.notifyIcon1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseClick);
-			this.notifyIcon1.DoubleClick += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.notifyIcon1.DoubleClick += new System.EventHandler(this.restoreToolStripMenuItem_Click);
 			this.notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
 			// 
 			// contextMenuStrip1
 			// 
 			this.contextMenuStrip1.BackColor = System.Drawing.Color.White;
 			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.restoreToolStripMenuItem,
             this.toolStripSeparator5,
-            this.toolStripMenuItem21,
+            this.loginToolStripMenuItem,
             this.toolStripSeparator8,
             this.aboutToolStripMenuItem,
-            this.toolStripMenuItem2});
+            this.exitToolStripMenuItem});
 			this.contextMenuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Table;
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.ShowImageMargin = false;
 			this.contextMenuStrip1.Size = new System.Drawing.Size(157, 104);
 			this.contextMenuStrip1.Text = "Login to my account";
 			// 
-			// toolStripMenuItem1
+			// restoreToolStripMenuItem
 			// 
-			this.toolStripMenuItem1.DoubleClickEnabled = true;
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(156, 22);
-			this.toolStripMenuItem1.Text = "Restore";
-			this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.restoreToolStripMenuItem.DoubleClickEnabled = true;
+			this.restoreToolStripMenuItem.Name = "restoreToolStripMenuItem";
+			this.restoreToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
+			this.restoreToolStripMenuItem.Text = "Restore";
+			this.restoreToolStripMenuItem.Click += new System.EventHandler(this.restoreToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator5
 			// 
@@ -2650,15 +2650,15 @@ namespace Garvolin
 			this.toolStripSeparator5.Name = "toolStripSeparator5";
 			this.toolStripSeparator5.Size = new System.Drawing.Size(153, 6);
 			// 
-			// toolStripMenuItem21
+			// loginToolStripMenuItem
 			// 
-			this.toolStripMenuItem21.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.loginToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.googleToolStripMenuItem,
             this.fastclickToolStripMenuItem,
             this.yahooToolStripMenuItem});
-			this.toolStripMenuItem21.Name = "toolStripMenuItem21";
-			this.toolStripMenuItem21.Size = new System.Drawing.Size(156, 22);
-			this.toolStripMenuItem21.Text = "Login to my account";
+			this.loginToolStripMenuItem.Name = "loginToolStripMenuItem";
+			this.loginToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
+			this.loginToolStripMenuItem.Text = "Login to my account";
 			// 
 			// googleToolStripMenuItem
 			// 
@@ -2696,13 +2696,13 @@ namespace Garvolin
 			this.aboutToolStripMenuItem.Text = "About...";
 			this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem2
+			// exitToolStripMenuItem
 			// 
-			this.toolStripMenuItem2.DoubleClickEnabled = true;
-			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Size = new System.Drawing.Size(156, 22);
-			this.toolStripMenuItem2.Text = "Exit";
-			this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+			this.exitToolStripMenuItem.DoubleClickEnabled = true;
+			this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+			this.exitToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
+			this.exitToolStripMenuItem.Text = "Exit";
+			this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
 			// 
 			// yahooCheckBox
 			// 
@@ -2918,17 +2918,17 @@ namespace Garvolin
 			this.LastUpdateLabel.TabIndex = 29;
 			this.LastUpdateLabel.Text = "Recently updated 15 minutes ago.";
 			// 
-			// label1
+			// Settingslabel
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.label1.Font = new System.Drawing.Font("Trebuchet MS", 9.75F, ((System.Drawing.FontStyle) ((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.label1.Location = new System.Drawing.Point(675, 2);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(57, 18);
-			this.label1.TabIndex = 30;
-			this.label1.Text = "Settings";
-			this.label1.Click += new System.EventHandler(this.settings_Click);
+			this.Settingslabel.AutoSize = true;
+			this.Settingslabel.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.Settingslabel.Font = new System.Drawing.Font("Trebuchet MS", 9.75F, ((System.Drawing.FontStyle) ((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Settingslabel.Location = new System.Drawing.Point(675, 2);
+			this.Settingslabel.Name = "Settingslabel";
+			this.Settingslabel.Size = new System.Drawing.Size(57, 18);
+			this.Settingslabel.TabIndex = 30;
+			this.Settingslabel.Text = "Settings";
+			this.Settingslabel.Click += new System.EventHandler(this.settings_Click);
 			// 
 			// Helplabel
 			// 
@@ -3014,7 +3014,7 @@ namespace Garvolin
 			this.ClientSize = new System.Drawing.Size(786, 539);
 			this.Controls.Add(this.chart3);
 			this.Controls.Add(this.Logolabel);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.Settingslabel);
 			this.Controls.Add(this.Helplabel);
 			this.Controls.Add(this.LastUpdateLabel);
 			this.Controls.Add(this.groupBox2);

@@ -149,14 +149,14 @@ namespace Garvolin.Tests
             Assert.True(Get<TaskbarNotifier>(welcome, "tb").Visible);
 
             // a double-click on the icon raises DoubleClick (Restore's handler), then MouseDoubleClick.
-            Call(welcome, "toolStripMenuItem1_Click", null, EventArgs.Empty);
+            Call(welcome, "restoreToolStripMenuItem_Click", null, EventArgs.Empty);
             Call(welcome, "notifyIcon1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             Assert.True(OnScreen(welcome));
             Assert.Equal(FormWindowState.Normal, welcome.WindowState);
 
             welcome.WindowState = FormWindowState.Minimized;
             Assert.False(OnScreen(welcome));
-            Call(welcome, "toolStripMenuItem1_Click", null, EventArgs.Empty);
+            Call(welcome, "restoreToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.True(OnScreen(welcome));
         }
 
@@ -167,7 +167,7 @@ namespace Garvolin.Tests
             Start();
 
             WaitForSplash(false);
-            Call(welcome, "toolStripMenuItem2_Click", null, EventArgs.Empty);
+            Call(welcome, "exitToolStripMenuItem_Click", null, EventArgs.Empty);
             Pump();
 
             Assert.True(welcome.IsDisposed);
