@@ -1962,7 +1962,7 @@ namespace Garvolin
 
 		#region method for links
 
-		private void linkLabel0_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void GoogleLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			if(settings != null)
 			{
@@ -1988,7 +1988,7 @@ namespace Garvolin
 			}
 		}
 
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void YahooLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			if(settings != null)
 			{
@@ -2014,7 +2014,7 @@ namespace Garvolin
 			}
 		}
 
-		private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void FastClickLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			if(settings != null)
 			{
@@ -2787,7 +2787,7 @@ namespace Garvolin
 			this.FastClickLinkLabel.TabStop = true;
 			this.FastClickLinkLabel.Text = "Activate";
 			this.FastClickLinkLabel.Visible = false;
-			this.FastClickLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+			this.FastClickLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.FastClickLinkLabel_LinkClicked);
 			// 
 			// YahooLinkLabel
 			// 
@@ -2800,7 +2800,7 @@ namespace Garvolin
 			this.YahooLinkLabel.TabStop = true;
 			this.YahooLinkLabel.Text = "Activate";
 			this.YahooLinkLabel.Visible = false;
-			this.YahooLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.YahooLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.YahooLinkLabel_LinkClicked);
 			// 
 			// GoogleLinkLabel
 			// 
@@ -2813,7 +2813,7 @@ namespace Garvolin
 			this.GoogleLinkLabel.TabStop = true;
 			this.GoogleLinkLabel.Text = "Activate";
 			this.GoogleLinkLabel.Visible = false;
-			this.GoogleLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel0_LinkClicked);
+			this.GoogleLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.GoogleLinkLabel_LinkClicked);
 			// 
 			// groupBox2
 			// 

@@ -23,7 +23,7 @@ namespace Garvolin.Tests
             Start();
             Assert.Null(Row("yahoo"));
 
-            Call(welcome, "linkLabel1_LinkClicked", null, null);
+            Call(welcome, "YahooLinkLabel_LinkClicked", null, null);
             Settings settings = Get<Settings>(welcome, "settings");
             Assert.Equal(1, settings.TabToDisplay);
             Assert.Equal("alice", Get<TextBox>(settings, "googleUserTextBox").Text);
